@@ -8,10 +8,8 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
 
-using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
