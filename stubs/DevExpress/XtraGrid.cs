@@ -270,6 +270,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.MouseUp += (s, e) => MouseUp?.Invoke(this, ToControl(e));
                 grid.MouseWheel += (s, e) => MouseWheel?.Invoke(this, ToControl(e));
                 grid.CellValueChanged += Grid_CellValueChanged;
+                // 右键只开菜单：先提交正在编辑的单元格，也不开始编辑，菜单改动的行才不被旧值覆盖
+                grid.MouseDown += (s, e) =>
+                {
+                    if (e.Button == MouseButtons.Right)
+                    {
+                        grid.EndEdit();
+                    }
+                };
+                grid.CellBeginEdit += (s, e) => e.Cancel = Control.MouseButtons == MouseButtons.Right;
                 value.FindBox.TextChanged += (s, e) => Find();
             }
         }
