@@ -1,6 +1,10 @@
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using Xunit;
+
+// Mono's Windows Forms is not safe across threads: the tests that build grids run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace JY_X_Editor.Tests
 {
