@@ -147,17 +147,19 @@ namespace JyGame
             x.Attr = condition;
             list.Add(x);
 
-            x = new XmlModel();
-            x.Name = "内功";
-            x.Key = "role";
-            x.Root = "internal_skills";
-            x.Node = "internal_skill";
-            x.Attr = new [,] {
+            // 内功 and 外功 rows have the same attributes.
+            string[,] skill = new [,] {
                 {"0","id","ID","auto"},
                 {"1","name","名称","auto"},
                 {"2","level","等级","auto"},
                 {"3","equipped","装备中","auto"},
                 {"4","Exp","经验","auto"}};
+            x = new XmlModel();
+            x.Name = "内功";
+            x.Key = "role";
+            x.Root = "internal_skills";
+            x.Node = "internal_skill";
+            x.Attr = skill;
             list.Add(x);
 
             x = new XmlModel();
@@ -165,12 +167,7 @@ namespace JyGame
             x.Key = "role";
             x.Root = "skills";
             x.Node = "skill";
-            x.Attr = new [,] {
-                {"0","id","ID","auto"},
-                {"1","name","名称","auto"},
-                {"2","level","等级","auto"},
-                {"3","equipped","装备中","auto"},
-                {"4","Exp","经验","auto"}};
+            x.Attr = skill;
             list.Add(x);
 
             // The rows are named skill, not special_skill.

@@ -71,20 +71,13 @@ namespace JY_X_Editor.Controller
                 }
             }
             // Attributes not listed in Attr get a column named by the attribute, so none is lost.
-            // Names are compared exactly, as XML does; DataTable's Contains ignores case.
             int others = dt.Columns.Count;
-            List<string> names = new List<string>();
-            foreach (DataColumn c in dt.Columns)
-            {
-                names.Add(c.ColumnName);
-            }
             foreach (XElement ele in elements)
             {
                 foreach (XAttribute a in ele.Attributes())
                 {
-                    if (attrIndex(xml, a.Name.LocalName) < 0 && !names.Contains(a.Name.LocalName))
+                    if (attrIndex(xml, a.Name.LocalName) < 0 && !dt.Columns.Contains(a.Name.LocalName))
                     {
-                        names.Add(a.Name.LocalName);
                         dt.Columns.Add(a.Name.LocalName, Type.GetType("System.String"));
                     }
                 }
@@ -102,9 +95,9 @@ namespace JY_X_Editor.Controller
                     {
                         dr[int.Parse(xml.Attr[i, 0])] = a.Value;
                     }
-                    else if (i < 0 && names.IndexOf(a.Name.LocalName) >= others)
+                    else if (i < 0)
                     {
-                        dr[names.IndexOf(a.Name.LocalName)] = a.Value;
+                        dr[a.Name.LocalName] = a.Value;
                     }
                 }
                 if (xml.Ele != null)
