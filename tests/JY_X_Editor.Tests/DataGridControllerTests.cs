@@ -54,6 +54,17 @@ namespace JY_X_Editor.Tests
         }
 
         [Fact]
+        public void GroupsByListedPrefixes()
+        {
+            File.WriteAllText(Path.Combine(mod, "Scripts", "resource.xml"),
+                "<root><resource key=\"头像_b\" value=\"1\" /><resource key=\"x\" value=\"2\" /><resource key=\"地图_a\" value=\"3\" /></root>");
+            controller.show(mod, "resource", "resource");
+
+            Assert.Equal(new object[] { "0 - 地图", "1 - 头像", "其他" }, new[] {
+                view.GetRowCellValue(0, "类别"), view.GetRowCellValue(1, "类别"), view.GetRowCellValue(2, "类别") });
+        }
+
+        [Fact]
         public void UnknownFileIsNotSaved()
         {
             Assert.Equal(0, controller.update(mod, "nothing"));
