@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return Text; }
-            set { Text = Convert.ToString(value); }
         }
 
         public object MenuManager { get; set; }

@@ -39,7 +39,7 @@ namespace JY_X_Editor.Controller
                 return;
             }
             // The lines have no single root, so they are read inside a dummy one.
-            XElement cell = XElement.Parse("<root>" + (text ?? "") + "</root>");
+            XElement cell = XElement.Parse("<root>" + text + "</root>");
             IEnumerable<XElement> elements = cell.Elements(xml.Node);
             if (!xml.Root.Equals(xml.Node))
             {
