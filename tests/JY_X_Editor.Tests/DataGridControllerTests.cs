@@ -65,6 +65,19 @@ namespace JY_X_Editor.Tests
         }
 
         [Fact]
+        public void SaveKeepsEscapedSigns()
+        {
+            File.WriteAllText(Path.Combine(mod, "Scripts", "storys.xml"),
+                "<root><story name=\"a&lt;b\"><action type=\"DIALOG\" value=\"x &amp; y\" /></story></root>");
+            controller.show(mod, "storys", "story");
+            controller.update(mod, "storys");
+
+            XElement root = XElement.Load(Path.Combine(mod, "Scripts", "storys.xml"));
+            Assert.Equal(new[] { "a<b" }, TestFiles.Names(root, "story"));
+            Assert.Equal("x & y", root.Element("story").Element("action").Attribute("value").Value);
+        }
+
+        [Fact]
         public void UnknownFileIsNotSaved()
         {
             Assert.Equal(0, controller.update(mod, "nothing"));

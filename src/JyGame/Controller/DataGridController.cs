@@ -230,10 +230,10 @@ namespace JyGame.Controller
 
             xDoc.Save(filename);
             string content = System.IO.File.ReadAllText(filename);
-            // Reverting all &lt; and &gt; also unescapes any literal < or > typed into attribute
-            // values or text.
-            content = content.Replace("&lt;", "<");
-            content = content.Replace("&gt;", ">");
+            // Only the text between tags is reverted (&lt;, &gt;, then &amp;), so attribute values
+            // stay escaped.
+            content = System.Text.RegularExpressions.Regex.Replace(content, ">[^<]*<",
+                m => m.Value.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&amp;", "&"));
             // The file is written without an XML declaration, so only the UTF-8 encoding from the
             // save carries over.
             content = content.Replace("<?xml version=\"1.0\" encoding=\"utf-8\"?>", "");
