@@ -218,7 +218,7 @@ namespace JY_X_Editor
             dialog.Multiselect = false;
             if (!selectFilePath.Equals(""))
             {
-                dialog.InitialDirectory = selectFilePath;//设置默认路径
+                dialog.InitialDirectory = Path.GetDirectoryName(selectFilePath);//设置默认路径
             }
             dialog.Filter = "金庸群侠传X 主程序|*.exe";
             dialog.RestoreDirectory = true;
@@ -476,11 +476,11 @@ namespace JY_X_Editor
                 dt.Rows.Add(dr);
             }
             else {
-                // Without a category column, the blank row goes after the focused row and ID is
-                // renumbered 1..n in view order.
-                dt.Rows.InsertAt(dt.NewRow(), gridView.FocusedRowHandle + 1);
-                for (int i = 0; i < gridView.RowCount; ++i) {
-                    gridView.SetRowCellValue(i, "ID" , i + 1);
+                // Without a category column, the blank row goes after the focused row in the table
+                // and ID is renumbered 1..n in table order, whatever sort the view shows.
+                dt.Rows.InsertAt(dt.NewRow(), dt.Rows.IndexOf(gridView.GetDataRow(gridView.FocusedRowHandle)) + 1);
+                for (int i = 0; i < dt.Rows.Count; ++i) {
+                    dt.Rows[i]["ID"] = i + 1;
                 }
             }
         }
@@ -513,11 +513,11 @@ namespace JY_X_Editor
         private void GridView_DeleteRow_ItemClick(object sender, ItemClickEventArgs e)
         {
             int[] index = gridView.GetSelectedRows();
-            for (int i = 0; i < index.Length; i++)
+            for (int i = index.Length - 1; i >= 0; i--)
             {
-                // Deletes as many rows as were selected, always at the first selected handle,
-                // which each deletion refills with the following row.
-                gridView.DeleteRow(index[0]);
+                // Deletes from the last selected handle back, so each deletion leaves the handles
+                // before it in place.
+                gridView.DeleteRow(index[i]);
             }
         }
 
@@ -642,13 +642,13 @@ namespace JY_X_Editor
             this.onChange = true;
             DataTable dt = (DataTable)gridSonControl.DataSource;
             int[] index = gridSonView.GetSelectedRows();
-            // The blank row goes right after the first selected row, and the loop renumbers ID
-            // 1..n in view order. For example, inserting after the 2nd of 4 rows gives IDs 1 to 5,
-            // with the new row as 3.
-            dt.Rows.InsertAt(dt.NewRow(), index[0] + 1);
-            for (int i = 0; i < gridSonView.RowCount; ++i)
+            // The blank row goes right after the first selected row in the table, and the loop
+            // renumbers ID 1..n in table order, whatever sort the view shows. For example,
+            // inserting after the 2nd of 4 rows gives IDs 1 to 5, with the new row as 3.
+            dt.Rows.InsertAt(dt.NewRow(), dt.Rows.IndexOf(gridSonView.GetDataRow(index[0])) + 1);
+            for (int i = 0; i < dt.Rows.Count; ++i)
             {
-                gridSonView.SetRowCellValue(i, "ID", i + 1);
+                dt.Rows[i]["ID"] = i + 1;
             }
             // Cleared before the single UpdateGridView call so that later one-cell edits again
             // reach the parent cell.
@@ -689,11 +689,11 @@ namespace JY_X_Editor
         private void GridSonView_DeleteRow_ItemClick(object sender, ItemClickEventArgs e)
         {
             int[] index = gridSonView.GetSelectedRows();
-            for (int i = 0; i < index.Length; i++)
+            for (int i = index.Length - 1; i >= 0; i--)
             {
-                // Deletes as many rows as were selected, always at the first selected handle; each
-                // deletion moves the next row up into that handle.
-                gridSonView.DeleteRow(index[0]);
+                // Deletes from the last selected handle back, so each deletion leaves the handles
+                // before it in place.
+                gridSonView.DeleteRow(index[i]);
                 
             }
             // Rewrites the parent cell from the remaining nested rows; with none left it becomes
@@ -752,27 +752,38 @@ namespace JY_X_Editor
         public void PasteRow(GridView view, GridControl control)
         {
             int[] index = view.GetSelectedRows();
-            // Outer whitespace is trimmed first; rows are then split on "\r", the terminator
+            // The target rows are taken before any write, since a write can move a row in a
+            // sorted or grouped view.
+            DataRow[] rows = new DataRow[view.RowCount];
+            for (int i = 0; i < rows.Length; ++i)
+            {
+                rows[i] = view.GetDataRow(i);
+            }
+            // Text of whitespace alone is not pasted; rows are split on "\r", the terminator
             // CopyRow writes.
-            string text = Clipboard.GetText().Trim().Replace("\r\n", "\n");
-            if (string.IsNullOrEmpty(text))
+            string text = Clipboard.GetText().Replace("\r\n", "\n");
+            if (string.IsNullOrEmpty(text.Trim()))
             {
                 return;
             }
             string[] ss = text.Split(new char[] {'\r'}, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < ss.Length; ++i)
             {
-                // Trimming drops each row's trailing tab, so "1\tsword_01\t" splits into two
-                // fields rather than three.
-                ss[i] = ss[i].Trim();
+                // Only the row's trailing tab is dropped, so "1\tsword_01\t" splits into two fields
+                // rather than three, and empty cells keep their places.
+                if (ss[i].EndsWith("\t"))
+                {
+                    ss[i] = ss[i].Remove(ss[i].Length - 1);
+                }
                 string[] sss = ss[i].Split('\t');
                 // Rows past the end of the grid are appended, so pasting n rows onto the last row
                 // grows the table by n - 1. Paste starts at the first selected row, so one must be
                 // selected.
+                DataRow dr = (index[0] + i) < rows.Length ? rows[index[0] + i] : null;
                 if ((index[0] + i) >= view.RowCount)
                 {
                     DataTable dt = (DataTable)control.DataSource;
-                    DataRow dr = dt.NewRow();
+                    dr = dt.NewRow();
                     dt.Rows.Add(dr);
                 }
                 for (int j = 0; j < sss.Length; ++j)
@@ -786,7 +797,7 @@ namespace JY_X_Editor
                     sss[j] = sss[j].Trim();
                     // Field j goes to the column at position j of the target view.
                     string DevName = view.Columns[j].FieldName;
-                    view.SetRowCellValue(index[0] + i, DevName, sss[j]);
+                    dr[DevName] = sss[j];
                 }
                 if (view.Columns["类别"] != null) {
                     // The category is rederived from the pasted column 1: the text before the
@@ -798,7 +809,7 @@ namespace JY_X_Editor
                     }else {
                         type = type.Split('_')[0];
                     }
-                    view.SetRowCellValue(index[0] + i, "类别", type);
+                    dr["类别"] = type;
                 }
             }
         }

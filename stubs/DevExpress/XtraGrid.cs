@@ -353,6 +353,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         }
 
+        public DataRow GetDataRow(int rowHandle)
+        {
+            return IsRow(rowHandle) ? view[rowHandle].Row : null;
+        }
+
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             return Convert.ToString(GetRowCellValue(rowHandle, column));

@@ -64,6 +64,44 @@ namespace JY_X_Editor.Tests
         }
 
         [Fact]
+        public void DeletesTheSelectedRows()
+        {
+            string mod = TestFiles.Mod();
+            File.WriteAllText(Path.Combine(mod, "Scripts", "storys.xml"), "<root><story name=\"main_1\">"
+                + "<action type=\"A\" value=\"a\" /><action type=\"A\" value=\"b\" /><action type=\"A\" value=\"c\" /></story>"
+                + "<story name=\"main_2\" /><story name=\"main_3\" /><story name=\"side_1\" /></root>");
+            Assert.StartsWith("成功保存", run("delete", mod, ""));
+
+            XElement root = XElement.Load(Path.Combine(mod, "Scripts", "storys.xml"));
+            Assert.Equal(new[] { "main_1", "main_3" }, TestFiles.Names(root, "story"));
+            Assert.Equal(new[] { "b" }, root.Element("story").Elements("action").Select(a => (string)a.Attribute("value")));
+        }
+
+        [Fact]
+        public void InsertsAfterTheFocusedRowInFileOrder()
+        {
+            string mod = TestFiles.Mod();
+            File.WriteAllText(Path.Combine(mod, "Scripts", "globaltrigger.xml"), "<root><trigger story=\"c\" /><trigger story=\"a\">"
+                + "<condition type=\"z\" /><condition type=\"x\" /><condition type=\"y\" /></trigger><trigger story=\"b\" /></root>");
+            Assert.StartsWith("成功保存", run("insert", mod, ""));
+
+            XElement root = XElement.Load(Path.Combine(mod, "Scripts", "globaltrigger.xml"));
+            Assert.Equal(new[] { "c", "a", "n", "b" }, root.Elements("trigger").Select(t => (string)t.Attribute("story")));
+            Assert.Equal(new[] { "z", "x", null, "y" }, root.Elements("trigger").ElementAt(1).Elements("condition").Select(c => (string)c.Attribute("type")));
+        }
+
+        [Fact]
+        public void PastesCopiedRowsIntoTheirColumns()
+        {
+            string mod = TestFiles.Mod();
+            Assert.StartsWith("成功保存", run("paste", mod, ""));
+
+            XElement root = XElement.Load(Path.Combine(mod, "Scripts", "storys.xml"));
+            Assert.Equal(new[] { "main_1", "main_2", "main_2", "main_7" }, TestFiles.Names(root, "story"));
+            Assert.Equal(new[] { "hello", "b1" }, root.Element("story").Elements("action").Select(a => (string)a.Attribute("value")));
+        }
+
+        [Fact]
         public void RunsTheGame()
         {
             string game = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Game.exe");
