@@ -904,9 +904,9 @@ namespace JY_X_Editor
         private DevExpress.XtraBars.BarStaticItem NavBar_AuthorText;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.Bar NavBar_First;
-        private DevExpress.XtraBars.BarDockControl barDockControl1;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraGrid.GridControl gridSonControl;
         private DevExpress.XtraGrid.Views.Grid.GridView gridSonView;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl;
@@ -971,8 +971,8 @@ namespace JY_X_Editor
             this.NavBarDockingController = new DevExpress.XtraBars.BarAndDockingController(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.barDockControl1 = new DevExpress.XtraBars.BarDockControl();
             this.GridView_AddRow = new DevExpress.XtraBars.BarButtonItem();
             this.GridView_InsertRow = new DevExpress.XtraBars.BarButtonItem();
             this.GridView_CopyRow = new DevExpress.XtraBars.BarButtonItem();
@@ -1141,8 +1141,8 @@ namespace JY_X_Editor
             this.NavBarManager.Controller = this.NavBarDockingController;
             this.NavBarManager.DockControls.Add(this.barDockControlTop);
             this.NavBarManager.DockControls.Add(this.barDockControlBottom);
+            this.NavBarManager.DockControls.Add(this.barDockControlLeft);
             this.NavBarManager.DockControls.Add(this.barDockControlRight);
-            this.NavBarManager.DockControls.Add(this.barDockControl1);
             this.NavBarManager.Form = this;
             this.NavBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.NavBar_SaveCurrentXML,
@@ -1313,19 +1313,19 @@ namespace JY_X_Editor
             this.barDockControlBottom.Location = new System.Drawing.Point(0, 729);
             this.barDockControlBottom.Size = new System.Drawing.Size(1008, 0);
             // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 24);
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 705);
+            // 
             // barDockControlRight
-            // 
-            this.barDockControlRight.CausesValidation = false;
-            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Left;
-            this.barDockControlRight.Location = new System.Drawing.Point(0, 24);
-            this.barDockControlRight.Size = new System.Drawing.Size(0, 705);
-            // 
-            // barDockControl1
             //    
-            this.barDockControl1.CausesValidation = false;
-            this.barDockControl1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.barDockControl1.Location = new System.Drawing.Point(1008, 24);
-            this.barDockControl1.Size = new System.Drawing.Size(0, 705);
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1008, 24);
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 705);
             // 
             // GridView_AddRow
             // 
@@ -1726,8 +1726,8 @@ namespace JY_X_Editor
             this.ClientSize = new System.Drawing.Size(1008, 729);
             this.Controls.Add(this.splitContainerControl);
             this.Controls.Add(this.accordionControl);
+            this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
-            this.Controls.Add(this.barDockControl1);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
