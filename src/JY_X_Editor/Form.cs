@@ -894,7 +894,7 @@ namespace JY_X_Editor
         private DevExpress.XtraBars.Navigation.AccordionControlElement AMenu_Skill_Ex;
         private DevExpress.XtraBars.Navigation.AccordionControlElement AMenu_Skill_Aoyi;
         private DevExpress.XtraBars.Navigation.AccordionControlElement AMenu_Skill_Special;
-        private DevExpress.XtraBars.Navigation.AccordionControlElement AMenu_;
+        private DevExpress.XtraBars.Navigation.AccordionControlElement AMenu_Role_All;
         private DevExpress.XtraBars.Navigation.AccordionControlElement AMenu_Role_Grow;
         private DevExpress.XtraEditors.MemoEdit memoEdit;
         private DevExpress.XtraBars.BarSubItem NavBar_About;
@@ -997,7 +997,7 @@ namespace JY_X_Editor
             this.AMenu_Event_Touch = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.AMenu_Faction = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.AMenu_Role = new DevExpress.XtraBars.Navigation.AccordionControlElement();
-            this.AMenu_ = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+            this.AMenu_Role_All = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.AMenu_Role_Grow = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.AMenu_Skill = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.AMenu_Skill_In = new DevExpress.XtraBars.Navigation.AccordionControlElement();
@@ -1489,15 +1489,15 @@ namespace JY_X_Editor
             // AMenu_Role
             // 
             this.AMenu_Role.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[] {
-            this.AMenu_,
+            this.AMenu_Role_All,
             this.AMenu_Role_Grow});
             this.AMenu_Role.Expanded = true;
             this.AMenu_Role.Text = "角色";
             // 
-            // AMenu_
+            // AMenu_Role_All
             // 
-            this.AMenu_.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
-            this.AMenu_.Text = "角色";
+            this.AMenu_Role_All.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+            this.AMenu_Role_All.Text = "角色";
             // 
             // AMenu_Role_Grow
             // 
