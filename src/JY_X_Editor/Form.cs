@@ -72,7 +72,7 @@ namespace JY_X_Editor
         //===================
         // 窗体初始化方法
         //=================== 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Form_Load(object sender, EventArgs e)
         {
             // Starts with the lower editor panel collapsed.
             this.splitContainerControl.SplitterPosition = this.Height - 91;
@@ -156,7 +156,7 @@ namespace JY_X_Editor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_Resize(object sender, EventArgs e)
+        private void Form_Resize(object sender, EventArgs e)
         {
             this.splitContainerControl.Width = this.Width - 136;
             this.splitContainerControl.Height = this.Height - 86;
@@ -166,7 +166,7 @@ namespace JY_X_Editor
         //================
         // 左侧菜单栏切换
         //================ 
-        private void accordionControl1_ElementClick(object sender, DevExpress.XtraBars.Navigation.ElementClickEventArgs e)
+        private void accordionControl_ElementClick(object sender, DevExpress.XtraBars.Navigation.ElementClickEventArgs e)
         {
             this.splitContainerControl.SplitterPosition = this.Height - 91;
             // The clicked caption must equal an XmlModel.Name; saving and the nested-grid lookup
@@ -1438,7 +1438,7 @@ namespace JY_X_Editor
             this.accordionControl.Size = new System.Drawing.Size(103, 684);
             this.accordionControl.TabIndex = 6;
             this.accordionControl.Text = "accordionControl";
-            this.accordionControl.ElementClick += new DevExpress.XtraBars.Navigation.ElementClickEventHandler(this.accordionControl1_ElementClick);
+            this.accordionControl.ElementClick += new DevExpress.XtraBars.Navigation.ElementClickEventHandler(this.accordionControl_ElementClick);
             // 
             // AMenu_Map
             // 
@@ -1733,8 +1733,8 @@ namespace JY_X_Editor
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Form";
             this.Text = "金庸群侠传X 可视化MOD编辑器 0.4.1 Beta";
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Load += new System.EventHandler(this.Form_Load);
+            this.Resize += new System.EventHandler(this.Form_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.NavBarManager)).EndInit();
