@@ -365,7 +365,7 @@ namespace JY_X_Editor
                 // currentColumn.
                 this.currentColumn = gridView.FocusedColumn;
                 string currentValue  = gridView.GetRowCellDisplayText(rowHandle, this.currentColumn);
-                string currentDevName = gridView.FocusedColumn.FieldName;
+                string currentFieldName = gridView.FocusedColumn.FieldName;
                 bool currentStatus = false;
                 foreach (XmlModel m in list)
                 {
@@ -376,7 +376,7 @@ namespace JY_X_Editor
                         // other field in the memo box.
                         for (int i = 0; i < m.Ele.GetLength(0); i++)
                         {
-                            if (m.Ele[i, 2].Equals(currentDevName))
+                            if (m.Ele[i, 2].Equals(currentFieldName))
                             {
                                 this.son = m.Ele[i, 1];
                                 this.gridSonView.Columns.Clear();
@@ -728,19 +728,19 @@ namespace JY_X_Editor
                 col[i] = view.Columns[i].FieldName;
             }
             int[] index = view.GetSelectedRows();
-            string ss = "";
+            string text = "";
             for (int z = 0; z < index.Length; ++z)
             {
                 for (int j = 0; j < col.Length; ++j)
                 {
                     // Each cell is followed by a tab and each row ends with a lone "\r". For
                     // example, cells 1 and sword_01 give "1\tsword_01\t\r".
-                    ss += view.GetRowCellValue(index[z], col[j]) + "\t";
+                    text += view.GetRowCellValue(index[z], col[j]) + "\t";
                 }
-                ss += "\r";
+                text += "\r";
                 // The clipboard is replaced after every row with the text built so far, so it ends
                 // up holding all selected rows.
-                Clipboard.SetText(ss);
+                Clipboard.SetText(text);
             }
         }
 
@@ -766,16 +766,16 @@ namespace JY_X_Editor
             {
                 return;
             }
-            string[] ss = text.Split(new char[] {'\r'}, StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 0; i < ss.Length; ++i)
+            string[] lines = text.Split(new char[] {'\r'}, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < lines.Length; ++i)
             {
                 // Only the row's trailing tab is dropped, so "1\tsword_01\t" splits into two fields
                 // rather than three, and empty cells keep their places.
-                if (ss[i].EndsWith("\t"))
+                if (lines[i].EndsWith("\t"))
                 {
-                    ss[i] = ss[i].Remove(ss[i].Length - 1);
+                    lines[i] = lines[i].Remove(lines[i].Length - 1);
                 }
-                string[] sss = ss[i].Split('\t');
+                string[] fields = lines[i].Split('\t');
                 // Rows past the end of the grid are appended, so pasting n rows onto the last row
                 // grows the table by n - 1. Paste starts at the first selected row, so one must be
                 // selected.
@@ -786,7 +786,7 @@ namespace JY_X_Editor
                     dr = dt.NewRow();
                     dt.Rows.Add(dr);
                 }
-                for (int j = 0; j < sss.Length; ++j)
+                for (int j = 0; j < fields.Length; ++j)
                 {
                     // The first field is never pasted; the target row keeps its own first-column
                     // value.
@@ -794,16 +794,15 @@ namespace JY_X_Editor
                     {
                         continue;
                     }
-                    sss[j] = sss[j].Trim();
+                    fields[j] = fields[j].Trim();
                     // Field j goes to the column at position j of the target view.
-                    string DevName = view.Columns[j].FieldName;
-                    dr[DevName] = sss[j];
+                    dr[view.Columns[j].FieldName] = fields[j];
                 }
                 if (view.Columns["类别"] != null) {
                     // The category is rederived from the pasted column 1: the text before the
                     // first '_', or empty when there is no '_'. For example, sword_01 gives sword,
                     // and item gives "".
-                    string type = sss[1];
+                    string type = fields[1];
                     if (type.Split('_').Length < 2) {
                         type = "";
                     }else {
