@@ -195,12 +195,7 @@ namespace JyGame.Controller
                     // written back.
                     for (int i = 1; i < xml.Attr.GetLength(0); i++)
                     {
-                        int tmp = int.Parse(xml.Attr[i, 0]);
-                        string tmpStr = drArr[j][tmp].ToString();
-                        if (tmpStr != null)
-                        {
-                            xEle.Add(new XAttribute(xml.Attr[i, 1], tmpStr));
-                        }
+                        xEle.Add(new XAttribute(xml.Attr[i, 1], drArr[j][int.Parse(xml.Attr[i, 0])].ToString()));
                     }
                     if (xml.Ele != null)
                     {
@@ -209,12 +204,7 @@ namespace JyGame.Controller
                         xEle.Add(new XText("\n"));
                         for (int i = 0; i < xml.Ele.GetLength(0); i++)
                         {
-                            int tmp = int.Parse(xml.Ele[i, 0]);
-                            string tmpStr = drArr[j][tmp].ToString();
-                            if (tmpStr != null)
-                            {
-                                xEle.Add(new XText(tmpStr));
-                            }
+                            xEle.Add(new XText(drArr[j][int.Parse(xml.Ele[i, 0])].ToString()));
                         }
                     }
                     root.Add(xEle);
