@@ -166,10 +166,10 @@ namespace JY_X_Editor.Controller
                 for (int i = 0; i < eleCount; i++)
                 {
                     // The cell may hold several elements, so it is read inside a dummy root.
-                    string tmpStr = drv[int.Parse(xml.Ele[i, 0])].ToString();
-                    if (!tmpStr.Trim().Equals(""))
+                    string children = drv[int.Parse(xml.Ele[i, 0])].ToString();
+                    if (!children.Trim().Equals(""))
                     {
-                        xEle.Add(XElement.Parse("<root>" + tmpStr + "</root>").Elements());
+                        xEle.Add(XElement.Parse("<root>" + children + "</root>").Elements());
                     }
                 }
                 rows.Add(xEle);
@@ -220,10 +220,10 @@ namespace JY_X_Editor.Controller
         private void addAttr(XElement xEle, string name, object value)
         {
             // An empty cell writes no attribute.
-            string tmpStr = value.ToString();
-            if (!tmpStr.Equals(""))
+            string text = value.ToString();
+            if (!text.Equals(""))
             {
-                xEle.Add(new XAttribute(name, tmpStr));
+                xEle.Add(new XAttribute(name, text));
             }
         }
 
